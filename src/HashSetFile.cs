@@ -258,7 +258,7 @@ namespace AddHash
             {
                 try { BW.Close(); } catch { }
                 try { FS.Close(); } catch { }
-                return -101;
+                return -1;
             }
         }
         /// <summary>

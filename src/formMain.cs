@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Web;
@@ -667,9 +668,9 @@ namespace AddHash {
                 foreach (HlpMain.CHashSet hslSrcHashFile in hslSourceFiles) {
                     foreach (byte[] bHashValueSrc in hslSrcHashFile.HashValues) {
                         // Each value from each source goes through this check before it is added,
-                        // so the new set keeps at most one entry per value it has already
-                        // accepted.
-                        if (hslNewHashSet.HashValues.IndexOf(bHashValueSrc) == -1) {
+                        // so the new set keeps at most one entry per value (compared byte by byte)
+                        // it has already accepted.
+                        if (!hslNewHashSet.HashValues.Exists(bHashValue => bHashValue.SequenceEqual(bHashValueSrc))) {
                             hslNewHashSet.HashValues.Add(bHashValueSrc);
                         }
                         lProgress++;
