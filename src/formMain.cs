@@ -191,19 +191,19 @@ namespace AddHash {
             switch (ConvertTextToFileType(this.cmbHashsetFileType.Text)) {
                 case HashSetFile.EFileType.EnCase_v1:
                 case HashSetFile.EFileType.EnCase_v2:
-                    // The trailing '|' is needed because the "All files" pair is appended below.
-                    this.dlgSave.Filter = "EnCase hashsets (*.Hash)|*.Hash|";
+                    // Each filter is set whole with its "All files" pair: a filter with an odd
+                    // number of '|'-separated parts is refused by the dialog.
+                    this.dlgSave.Filter = "EnCase hashsets (*.Hash)|*.Hash|All files (*.*)|*.*";
                     break;
 
                 case HashSetFile.EFileType.XWaysText:
-                    this.dlgSave.Filter = "X-Ways Forensics plain text (*.txt)|*.txt|";
+                    this.dlgSave.Filter = "X-Ways Forensics plain text (*.txt)|*.txt|All files (*.*)|*.*";
                     break;
 
                 default:
-                    this.dlgSave.Filter = "";
+                    this.dlgSave.Filter = "All files (*.*)|*.*";
                     break;
             }
-            this.dlgSave.Filter += "All files (*.*)|*.*";
             // The suggested file name comes from the new set's name, with characters that are not
             // valid in a file name handled by Fnc.ConvertToValidFilename.
             this.dlgSave.FileName = Fnc.ConvertToValidFilename(this.txtHashsetName.Text);
@@ -231,16 +231,15 @@ namespace AddHash {
             switch (ConvertTextToFileType(this.cmbHashsetFileType.Text)) {
                 case HashSetFile.EFileType.EnCase_v1:
                 case HashSetFile.EFileType.EnCase_v2:
-                    this.dlgSave.Filter = "EnCase hashsets (*.Hash)|*.Hash|";
+                    this.dlgSave.Filter = "EnCase hashsets (*.Hash)|*.Hash|All files (*.*)|*.*";
                     break;
                 case HashSetFile.EFileType.XWaysText:
-                    this.dlgSave.Filter = "X-Ways Forensics plain text (*.txt)|*.txt|";
+                    this.dlgSave.Filter = "X-Ways Forensics plain text (*.txt)|*.txt|All files (*.*)|*.*";
                     break;
                 default:
-                    this.dlgSave.Filter = "";
+                    this.dlgSave.Filter = "All files (*.*)|*.*";
                     break;
             }
-            this.dlgSave.Filter += "All files (*.*)|*.*";
             this.dlgSave.FileName = Fnc.ConvertToValidFilename(this.txtHashsetName.Text);
 
             // show save dialog
