@@ -4,29 +4,13 @@ using NUnit.Framework;
 
 namespace AddHash.Tests
 {
-    public class HashSetFileTests
+    public class HashSetFileTests : FileTests
     {
-        string dir;
-
-        [SetUp]
-        public void SetUp()
-        {
-            dir = Path.Combine(Path.GetTempPath(), "addhash-tests", TestContext.CurrentContext.Test.ID);
-            Directory.CreateDirectory(dir);
-            HlpMain.HashSetList.Clear();
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(dir, true);
-        }
-
         [TestCase(1, HashSetFile.EFileType.EnCase_v1)]
         [TestCase(2, HashSetFile.EFileType.EnCase_v2)]
         public void LoadFromFileReadsAnEnCaseSet(int type, HashSetFile.EFileType fileType)
         {
-            string path = HashFiles.EnCase(Path.Combine(dir, "a.Hash"), type, "Known files", "Category Ä", HashFiles.Md5(1), HashFiles.Md5(2));
+            string path = HashFiles.EnCase(In("a.Hash"), type, "Known files", "Category Ä", HashFiles.Md5(1), HashFiles.Md5(2));
 
             HlpMain.CHashSet hashSet = HashFiles.Load(path);
 
@@ -51,11 +35,11 @@ namespace AddHash.Tests
         [Test]
         public void LoadFromFileRefusesUnknownAndMissingFiles()
         {
-            File.WriteAllText(Path.Combine(dir, "other.txt"), "SHA1\r\n");
+            File.WriteAllText(In("other.txt"), "SHA1\r\n");
             var hashSet = new HlpMain.CHashSet();
 
-            Assert.AreEqual(-2, HashSetFile.LoadFromFile(Path.Combine(dir, "other.txt"), true, ref hashSet));
-            Assert.AreEqual(-1, HashSetFile.LoadFromFile(Path.Combine(dir, "missing.Hash"), true, ref hashSet));
+            Assert.AreEqual(-2, HashSetFile.LoadFromFile(In("other.txt"), true, ref hashSet));
+            Assert.AreEqual(-1, HashSetFile.LoadFromFile(In("missing.Hash"), true, ref hashSet));
         }
 
         [TestCase(HashSetFile.EFileType.EnCase_v1, "Merged", "Cat")]
@@ -64,7 +48,7 @@ namespace AddHash.Tests
         public void SaveToFileWritesWhatLoadFromFileReads(HashSetFile.EFileType fileType, string name, string category)
         {
             var hashSet = new HlpMain.CHashSet {
-                FileName = Path.Combine(dir, "out"), FileType = fileType, HashType = HashSetFile.EHashType.MD5,
+                FileName = In("out"), FileType = fileType, HashType = HashSetFile.EHashType.MD5,
                 HashSetName = "Merged", HashSetCategory = "Cat", HashCount = 2,
             };
             hashSet.HashValues.AddRange(new[] { HashFiles.Md5(5), HashFiles.Md5(6) });
@@ -81,7 +65,7 @@ namespace AddHash.Tests
         [TestCase(2)]
         public void UpdateHashSetInfoRewritesNameAndCategoryInPlace(int type)
         {
-            string path = HashFiles.EnCase(Path.Combine(dir, "a.Hash"), type, "A rather long old name", "Old category", HashFiles.Md5(7));
+            string path = HashFiles.EnCase(In("a.Hash"), type, "A rather long old name", "Old category", HashFiles.Md5(7));
             HlpMain.CHashSet hashSet = HashFiles.Load(path);
             hashSet.HashSetName = "New";
             hashSet.HashSetCategory = "Cat";
@@ -96,8 +80,8 @@ namespace AddHash.Tests
         [Test]
         public void UpdateHashSetInfoRefusesXWaysAndReportsWriteErrors()
         {
-            HlpMain.CHashSet xWays = HashFiles.Load(HashFiles.XWays(Path.Combine(dir, "x.txt"), HashFiles.Md5(1)));
-            HlpMain.CHashSet gone = HashFiles.Load(HashFiles.EnCase(Path.Combine(dir, "a.Hash"), 2, "N", "C"));
+            HlpMain.CHashSet xWays = HashFiles.Load(HashFiles.XWays(In("x.txt"), HashFiles.Md5(1)));
+            HlpMain.CHashSet gone = HashFiles.Load(HashFiles.EnCase(In("a.Hash"), 2, "N", "C"));
             File.Delete(gone.FileName);
 
             Assert.AreEqual(-2, HashSetFile.UpdateHashSetInfo(xWays));
@@ -107,7 +91,7 @@ namespace AddHash.Tests
         [Test]
         public void AddFileListsAReadableFileOnce()
         {
-            string path = HashFiles.EnCase(Path.Combine(dir, "a.Hash"), 1, "N", "C", HashFiles.Md5(1));
+            string path = HashFiles.EnCase(In("a.Hash"), 1, "N", "C", HashFiles.Md5(1));
 
             Assert.AreEqual(0, HlpMain.AddFile(path));
             Assert.AreEqual(-999999, HlpMain.AddFile(path));

@@ -13,6 +13,49 @@ using NUnit.Framework;
 
 namespace AddHash.Tests
 {
+    /// <summary>A fresh folder for each test's files, and an empty list of hash sets.</summary>
+    public abstract class FileTests
+    {
+        protected string dir;
+
+        [SetUp]
+        public void MakeFolder()
+        {
+            dir = Path.Combine(Path.GetTempPath(), "addhash-tests", TestContext.CurrentContext.Test.ID);
+            Directory.CreateDirectory(dir);
+            HlpMain.HashSetList.Clear();
+        }
+
+        [TearDown]
+        public void DeleteFolder()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        protected string In(string fileName)
+        {
+            return Path.Combine(dir, fileName);
+        }
+    }
+
+    /// <summary>Tests on a shown formMain.</summary>
+    public abstract class FormTests : FileTests
+    {
+        internal Ui ui;
+
+        [SetUp]
+        public void ShowForm()
+        {
+            ui = new Ui();
+        }
+
+        [TearDown]
+        public void CloseForm()
+        {
+            ui.Form.Dispose();
+        }
+    }
+
     /// <summary>Hash set files written byte by byte as the formats lay them out.</summary>
     static class HashFiles
     {
@@ -64,10 +107,11 @@ namespace AddHash.Tests
         public readonly formMain Form;
         /// <summary>The texts of the dialogs answered so far (a message box's message).</summary>
         public readonly List<string> Shown = new List<string>();
+        /// <summary>The file name a file dialog suggested before Choose typed over it.</summary>
+        public string Suggested;
 
         public Ui() : this(new formMain())
         {
-            HlpMain.HashSetList.Clear();
             Form.Show();
             Application.DoEvents();
         }
@@ -98,10 +142,25 @@ namespace AddHash.Tests
         }
 
         /// <summary>
-        /// Clicks a menu item (or a button) and answers, in order, each modal dialog that opens
-        /// meanwhile; a dialog beyond the answers given is closed and fails the test.
+        /// Clicks a menu item or button of formMain, or calls its handler of that name, and answers
+        /// each modal dialog that opens meanwhile with the next answer; a dialog beyond the answers
+        /// given is closed and fails the test.
         /// </summary>
         public void Click(string item, params Action<Form>[] answers)
+        {
+            Do(() => {
+                object control = typeof(formMain).GetField(item, BindingFlags.Instance | BindingFlags.NonPublic) != null ? Get<object>(item) : null;
+                if (control is ToolStripItem) {
+                    ((ToolStripItem)control).PerformClick();
+                } else if (control is Button) {
+                    ((Button)control).PerformClick();
+                } else {
+                    typeof(formMain).GetMethod(item, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { Form, EventArgs.Empty });
+                }
+            }, answers);
+        }
+
+        public void Do(Action action, params Action<Form>[] answers)
         {
             var pending = new Queue<Action<Form>>(answers);
             var handled = new HashSet<Form>();
@@ -121,12 +180,7 @@ namespace AddHash.Tests
             };
             timer.Start();
             try {
-                object control = Get<object>(item);
-                if (control is ToolStripItem) {
-                    ((ToolStripItem)control).PerformClick();
-                } else {
-                    ((Button)control).PerformClick();
-                }
+                action();
             } finally {
                 timer.Dispose();
             }
@@ -146,12 +200,13 @@ namespace AddHash.Tests
                 FileDialog fileDialog = Get<FileDialog>(dialogField);
                 BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
                 var nameBox = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(fileDialog);
+                Suggested = nameBox.Text;
                 nameBox.Text = fileNames.Length == 1 ? fileNames[0] : string.Concat(fileNames.Select(n => "\"" + n + "\" "));
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", flags).Invoke(fileDialog, new object[] { null, EventArgs.Empty });
             };
         }
 
-        /// <summary>Lists the files as Add files does, without its dialog.</summary>
+        /// <summary>Lists the files as Add files does, without its dialog; with none, rebuilds the list.</summary>
         public void Add(params string[] fileNames)
         {
             foreach (string fileName in fileNames) {
