@@ -70,9 +70,9 @@ namespace AddHash.Tests
             Assert.IsTrue(ui.Get<TextBox>("txtHashsetCategory").Enabled);
         }
 
-        [TestCase(0, 100)]
-        [TestCase(1, 40)]
-        public void EditInfosOfOneEnCaseSetChangesNameAndCategory(int index, int nameLimit)
+        [TestCase(0, 100, "One")]
+        [TestCase(1, 40, "Two")]
+        public void EditInfosOfOneEnCaseSetChangesNameAndCategory(int index, int nameLimit, string name)
         {
             ui.Add(one, two);
             ui.Select(index);
@@ -81,13 +81,14 @@ namespace AddHash.Tests
             ui.Click("mnuEditEditInfos", dialog => {
                 var edit = (formEditNameCat)dialog;
                 limits = new[] { edit.txtName.MaxLength, edit.txtCategory.MaxLength };
-                edit.txtName.Text += " new";
-                edit.txtCategory.Text += " new";
+                Assert.AreEqual(name, edit.txtName.Text);
+                edit.txtName.Text = "New";
+                edit.txtCategory.Text = "New category";
                 ((Button)edit.AcceptButton).PerformClick();
             });
 
             Assert.AreEqual(new[] { nameLimit, 20 }, limits);
-            Assert.AreEqual(new[] { "One new", "C1 new" }.Concat(new[] { "Two new", "C2 new" }).Skip(index * 2).Take(2), ui.Row(index).Skip(1).Take(2));
+            Assert.AreEqual(new[] { "New", "New category" }, ui.Row(index).Skip(1).Take(2));
             Assert.AreEqual(1, ui.List.Items[index].StateImageIndex);
             Assert.AreEqual(0, ui.List.Items[1 - index].StateImageIndex);
             Assert.IsTrue(ui.Get<ToolStripMenuItem>("mnuFileSaveInfosAll").Enabled);

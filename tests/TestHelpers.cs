@@ -144,7 +144,7 @@ namespace AddHash.Tests
         /// <summary>
         /// Clicks a menu item or button of formMain, or calls its handler of that name, and answers
         /// each modal dialog that opens meanwhile with the next answer; a dialog beyond the answers
-        /// given is closed and fails the test.
+        /// given, or whose answer fails, is closed and fails the test.
         /// </summary>
         public void Click(string item, params Action<Form>[] answers)
         {
@@ -164,16 +164,19 @@ namespace AddHash.Tests
         {
             var pending = new Queue<Action<Form>>(answers);
             var handled = new HashSet<Form>();
-            string unexpected = null;
+            Exception failure = null;
             var timer = new System.Windows.Forms.Timer { Interval = 20 };
             timer.Tick += delegate {
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && handled.Add(f)).ToList()) {
                     FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Shown.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
-                    if (pending.Count > 0) {
+                    try {
+                        if (pending.Count == 0) {
+                            throw new AssertionException("unexpected dialog: " + Shown.Last());
+                        }
                         pending.Dequeue()(dialog);
-                    } else {
-                        unexpected = Shown.Last();
+                    } catch (Exception e) {
+                        failure = failure ?? e;
                         dialog.Close();
                     }
                 }
@@ -184,7 +187,9 @@ namespace AddHash.Tests
             } finally {
                 timer.Dispose();
             }
-            Assert.IsNull(unexpected, "unexpected dialog");
+            if (failure != null) {
+                throw failure;
+            }
             Assert.AreEqual(0, pending.Count, "dialogs not shown");
         }
 
