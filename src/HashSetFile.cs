@@ -26,14 +26,15 @@ namespace AddHash
 
         #region ReadFunctions
         /// <summary>
-        /// Returns 0 on success, -2 for an unrecognised header and -1 when opening or reading
-        /// throws. The stream is rewound after sniffing because each format reader checks the
-        /// header again from offset 0.
+        /// Returns 0 on success, -2 for an unrecognised header, the format reader's negative code
+        /// for a file it can't read and -1 when opening or reading throws. The stream is rewound
+        /// after sniffing because each format reader checks the header again from offset 0.
         /// </summary>
         public static int LoadFromFile(string sFileName, bool bReadHashValues, ref HlpMain.CHashSet HashSet)
         {
             FileStream FS = null;
             BinaryReader BR = null;
+            int iResult;
             HashSet.FileName = sFileName;
             try
             {
@@ -48,21 +49,19 @@ namespace AddHash
                 // write.
                 if (sFileHeader == "HASH\r\nÿ\0")
                 {
-                    LoadFromFile_EnCase(FS, BR, bReadHashValues, ref HashSet);
+                    iResult = LoadFromFile_EnCase(FS, BR, bReadHashValues, ref HashSet);
                 }
                 else if (Fnc.StrLeft(sFileHeader,5) == "MD5\r\n")
                 {
-                    LoadFromFile_XWaysText(FS, BR, bReadHashValues, ref HashSet);
+                    iResult = LoadFromFile_XWaysText(FS, BR, bReadHashValues, ref HashSet);
                 }
                 else
                 {
-                    return -2;
+                    iResult = -2;
                 }
-                // Nonzero results from the format readers are ignored, so a file with a bad header
-                // or unknown type still returns 0 here.
                 BR.Close();
                 FS.Close();
-                return 0;
+                return iResult;
             }
             catch
             {
@@ -263,13 +262,14 @@ namespace AddHash
         }
         /// <summary>
         /// An existing file is truncated before writing, so a failure part-way leaves it
-        /// incomplete. Returns -2 for an unknown file type and -1 on an exception; return codes
-        /// from the format writers are not checked.
+        /// incomplete. Returns -2 for an unknown file type, the format writer's negative code when
+        /// it fails and -1 on an exception.
         /// </summary>
         public static int SaveToFile(HlpMain.CHashSet HashSet)
         {
             FileStream FS = null;
             BinaryWriter BW = null;
+            int iResult;
             try
             {
                 if (File.Exists(HashSet.FileName))
@@ -286,17 +286,18 @@ namespace AddHash
                 {
                     case HashSetFile.EFileType.EnCase_v1:
                     case HashSetFile.EFileType.EnCase_v2:
-                        SaveToFile_EnCase(FS, BW, HashSet);
+                        iResult = SaveToFile_EnCase(FS, BW, HashSet);
                         break;
                     case HashSetFile.EFileType.XWaysText:
-                        SaveToFile_XWaysText(FS, BW, HashSet);
+                        iResult = SaveToFile_XWaysText(FS, BW, HashSet);
                         break;
                     default:
-                        return -2;
+                        iResult = -2;
+                        break;
                 }
                 BW.Close();
                 FS.Close();
-                return 0;
+                return iResult;
             }
             catch
             {

@@ -61,6 +61,14 @@ namespace AddHash.Tests
             Assert.AreEqual(hashSet.HashValues, read.HashValues);
         }
 
+        [Test]
+        public void SaveToFileReportsAHashTypeTheTextFormatCannotWrite()
+        {
+            var hashSet = new HlpMain.CHashSet { FileName = In("out.txt"), FileType = HashSetFile.EFileType.XWaysText };
+
+            Assert.AreEqual(-102, HashSetFile.SaveToFile(hashSet));
+        }
+
         [TestCase(1)]
         [TestCase(2)]
         public void UpdateHashSetInfoRewritesNameAndCategoryInPlace(int type)
