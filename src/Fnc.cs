@@ -166,7 +166,7 @@ namespace AddHash
 
         public static string ConvertToValidFilename(string sFileName)
         {
-            return System.Text.RegularExpressions.Regex.Replace(sFileName, @"[\\/:\?\""<>\|]", "_");
+            return System.Text.RegularExpressions.Regex.Replace(sFileName, @"[\\/:\*\?\""<>\|]", "_");
         }
 
         public static byte[] HexStrToBytes(string sHexString)

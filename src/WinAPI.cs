@@ -41,7 +41,7 @@ namespace AddHash
         /// </summary>
         public struct COPYDATA
         {
-            public uint dwData;
+            public IntPtr dwData;
             public uint cbData;
             public IntPtr lpData;
         }

@@ -34,6 +34,7 @@ namespace AddHash
             rtfCredits.Clear();
 
             Font boldFont = new Font(rtfCredits.Font, FontStyle.Bold);
+            this.Disposed += delegate { boldFont.Dispose(); };
 
             rtfCredits.SelectionFont = boldFont;
             rtfCredits.SelectionIndent = 0;
