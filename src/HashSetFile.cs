@@ -100,11 +100,10 @@ namespace AddHash
                             FS.Seek(1028, SeekOrigin.Begin);
                             bytes = BR.ReadBytes(104);
                             if (bytes.Length != 104) return -103;
-                            // Trim(new char[1]) strips NUL padding from both ends.
-                            HashSet.HashSetName = Encoding.Default.GetString(bytes).Trim(new char[1]);
+                            HashSet.HashSetName = Encoding.Default.GetString(bytes).Trim('\0');
                             bytes = BR.ReadBytes(20);
                             if (bytes.Length != 20) return -103;
-                            HashSet.HashSetCategory = Encoding.Default.GetString(bytes).Trim(new char[1]);
+                            HashSet.HashSetCategory = Encoding.Default.GetString(bytes).Trim('\0');
                             HashSet.FileType = HashSetFile.EFileType.EnCase_v1;
                             HashSet.HashType = HashSetFile.EHashType.MD5;
                             break;
@@ -112,10 +111,10 @@ namespace AddHash
                             FS.Seek(1032, SeekOrigin.Begin);
                             bytes = BR.ReadBytes(80);
                             if (bytes.Length != 80) return -103;
-                            HashSet.HashSetName = Encoding.Unicode.GetString(bytes).Trim(new char[1]);
+                            HashSet.HashSetName = Encoding.Unicode.GetString(bytes).Trim('\0');
                             bytes = BR.ReadBytes(40);
                             if (bytes.Length != 40) return -103;
-                            HashSet.HashSetCategory = Encoding.Unicode.GetString(bytes).Trim(new char[1]);
+                            HashSet.HashSetCategory = Encoding.Unicode.GetString(bytes).Trim('\0');
                             HashSet.FileType = HashSetFile.EFileType.EnCase_v2;
                             HashSet.HashType = HashSetFile.EHashType.MD5;
                             break;
@@ -317,18 +316,18 @@ namespace AddHash
             {
                 byte[] bytes = Encoding.Default.GetBytes("HASH\r\nÿ\0");
                 BW.Write(bytes);
-                uint iUnknown;
+                uint iType;
                 switch (HashSet.FileType)
                 {
                     case HashSetFile.EFileType.EnCase_v1:
-                        iUnknown = 1;
+                        iType = 1;
                         break;
                     case HashSetFile.EFileType.EnCase_v2:
                     default:
-                        iUnknown = 2;
+                        iType = 2;
                         break;
                 }
-                BW.Write(iUnknown);
+                BW.Write(iType);
                 BW.Write(1u);
                 // HashCount is written, not HashValues.Count; these match only when the set was
                 // loaded with its hash values.
@@ -409,7 +408,7 @@ namespace AddHash
                     sb = new StringBuilder(size * 2);
                     for (int i = 0; i < size; i++)
                     {
-                        sb.Append(Fnc.StrRight("0" + Convert.ToByte(hash[i]).ToString("X"), 2));
+                        sb.Append(Fnc.StrRight("0" + hash[i].ToString("X"), 2));
                     }
                     bytes = System.Text.Encoding.Default.GetBytes(sb.ToString() + "\r\n");
                     BW.Write(bytes);
