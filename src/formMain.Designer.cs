@@ -137,7 +137,7 @@ namespace AddHash {
             this.lvHashsets.TabIndex = 0;
             this.lvHashsets.UseCompatibleStateImageBehavior = false;
             this.lvHashsets.View = System.Windows.Forms.View.Details;
-            this.lvHashsets.SelectedIndexChanged += new System.EventHandler(this.lvHashSets_SelectedIndexChanged);
+            this.lvHashsets.SelectedIndexChanged += new System.EventHandler(this.lvHashsets_SelectedIndexChanged);
             this.lvHashsets.DoubleClick += new System.EventHandler(this.lvHashsets_DoubleClick);
             // 
             // colFileName
@@ -339,7 +339,7 @@ namespace AddHash {
             this.mnuFileExport.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control)));
             this.mnuFileExport.Size = new System.Drawing.Size(281, 22);
             this.mnuFileExport.Text = "Export selected files...";
-            this.mnuFileExport.Click += new System.EventHandler(this.mnuFilesExport_Click);
+            this.mnuFileExport.Click += new System.EventHandler(this.mnuFileExport_Click);
             // 
             // mnuFileExportAll
             // 
@@ -349,7 +349,7 @@ namespace AddHash {
             | System.Windows.Forms.Keys.Control)));
             this.mnuFileExportAll.Size = new System.Drawing.Size(281, 22);
             this.mnuFileExportAll.Text = "Export all files...";
-            this.mnuFileExportAll.Click += new System.EventHandler(this.mnuFilesExportAll_Click);
+            this.mnuFileExportAll.Click += new System.EventHandler(this.mnuFileExportAll_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -573,7 +573,7 @@ namespace AddHash {
             this.btnHashsetExportAll.Text = "Export all...";
             this.btnHashsetExportAll.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnHashsetExportAll.UseVisualStyleBackColor = true;
-            this.btnHashsetExportAll.Click += new System.EventHandler(this.mnuFilesExportAll_Click);
+            this.btnHashsetExportAll.Click += new System.EventHandler(this.mnuFileExportAll_Click);
             // 
             // grpHashset
             // 
@@ -696,7 +696,7 @@ namespace AddHash {
             this.btnHashsetExport.Text = "Export selected...";
             this.btnHashsetExport.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnHashsetExport.UseVisualStyleBackColor = true;
-            this.btnHashsetExport.Click += new System.EventHandler(this.mnuFilesExport_Click);
+            this.btnHashsetExport.Click += new System.EventHandler(this.mnuFileExport_Click);
             // 
             // tbMain
             // 
@@ -798,7 +798,7 @@ namespace AddHash {
             this.tbFileSaveAs.Name = "tbFileSaveAs";
             this.tbFileSaveAs.Size = new System.Drawing.Size(23, 22);
             this.tbFileSaveAs.ToolTipText = "Export selected files";
-            this.tbFileSaveAs.Click += new System.EventHandler(this.mnuFilesExport_Click);
+            this.tbFileSaveAs.Click += new System.EventHandler(this.mnuFileExport_Click);
             // 
             // tbFileSaveAllAs
             // 
@@ -808,7 +808,7 @@ namespace AddHash {
             this.tbFileSaveAllAs.Name = "tbFileSaveAllAs";
             this.tbFileSaveAllAs.Size = new System.Drawing.Size(23, 22);
             this.tbFileSaveAllAs.ToolTipText = "Export all files";
-            this.tbFileSaveAllAs.Click += new System.EventHandler(this.mnuFilesExportAll_Click);
+            this.tbFileSaveAllAs.Click += new System.EventHandler(this.mnuFileExportAll_Click);
             // 
             // toolStripSeparator5
             // 

@@ -173,7 +173,7 @@ namespace AddHash {
             this.UpdateHashSetList();
         }
 
-        private void mnuFilesExport_Click(object sender, EventArgs e) {
+        private void mnuFileExport_Click(object sender, EventArgs e) {
             List<HlpMain.CHashSet> hslExportList = new List<HlpMain.CHashSet>();
             int iLV_Index;
             foreach (ListViewItem lviItem in lvHashsets.SelectedItems) {
@@ -214,7 +214,7 @@ namespace AddHash {
             }
         }
 
-        private void mnuFilesExportAll_Click(object sender, EventArgs e) {
+        private void mnuFileExportAll_Click(object sender, EventArgs e) {
             List<HlpMain.CHashSet> hslExportList = new List<HlpMain.CHashSet>();
             int iLV_Index;
             foreach (ListViewItem lviItem in lvHashsets.Items) {
@@ -364,13 +364,12 @@ namespace AddHash {
 
                 Process pMail = new Process();
 
-                string sSendMailTo = "";
-                sSendMailTo = string.Format("{0} {1}", fvInfo.ProductName, fvInfo.ProductVersion);
+                string sSubject = string.Format("{0} {1}", fvInfo.ProductName, fvInfo.ProductVersion);
                 // UrlEncode turns spaces into '+', which a mailto subject would show literally, so
                 // they are changed to %20.
-                sSendMailTo = HttpUtility.UrlEncode(sSendMailTo).Replace("+", "%20");
+                sSubject = HttpUtility.UrlEncode(sSubject).Replace("+", "%20");
                 
-                pMail.StartInfo.FileName = "mailto:info@toolmaker.example?subject=" + sSendMailTo;
+                pMail.StartInfo.FileName = "mailto:info@toolmaker.example?subject=" + sSubject;
                 pMail.StartInfo.UseShellExecute = true;
                 pMail.Start();
             } catch {
@@ -402,7 +401,7 @@ namespace AddHash {
             priv_Processing = false;
         }
 
-        private void lvHashSets_SelectedIndexChanged(object sender, EventArgs e) {
+        private void lvHashsets_SelectedIndexChanged(object sender, EventArgs e) {
             UpdateControlActivation();
         }
 
