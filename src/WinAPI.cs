@@ -20,7 +20,7 @@ namespace AddHash
         public const uint WM_GETDLGCODE  = 0x00087;
         public const uint WM_KEYDOWN     = 0x00100;
         public const uint WM_KEYUP       = 0x00101;
-        public const uint WM_KEYCHAR     = 0x00102;
+        public const uint WM_CHAR        = 0x00102;
         public const uint WM_DROPFILES   = 0x00233;
 
         public const uint SW_RESTORE     = 0x00009;
