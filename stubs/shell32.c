@@ -13,15 +13,9 @@ typedef struct {
     int32_t fWide;
 } DROPFILES;
 
-/* The window that last registered itself with DragAcceptFiles(hWnd, TRUE), NULL when none. */
-static void *accepting_window;
-
+/* Nothing to register: ShellDrop posts its drop straight to the window it is given. */
 void DragAcceptFiles(void *hWnd, int fAccept)
 {
-    if (fAccept)
-        accepting_window = hWnd;
-    else if (accepting_window == hWnd)
-        accepting_window = NULL;
 }
 
 uint32_t DragQueryFile(void *hDrop, uint32_t iFile, char *lpszFile, uint32_t cch)
